@@ -1,0 +1,9 @@
+namespace WelroVel.Common
+{
+    class WebClienEnhanced
+    {
+        public WebClienEnhanced()
+        {
+        }
+    }
+}
