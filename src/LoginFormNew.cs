@@ -100,7 +100,7 @@ namespace WelroVel
                 lbVersionNo.Text = "V" + tempstrlist[0] + ".0";
                 MainFormNew.lbVersionNostr = this.lbVersionNo.Text;
                 string typestr = GetVersionType();
-                pictureVersion.Image = Image.FromFile(Application.StartupPath + "\\VersionType\\Login\\" + typestr);
+                pictureVersion.Image = Image.FromFile(Path.Combine(Application.StartupPath, "VersionType", "Login", typestr));
                 MainFormNew.pictureVersionstr = typestr;
                 if (Properties.Settings.Default.Pwd != "")
                 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using edata.DB;
+using WelroVel.Common;
 
 namespace WelroVel
 {
