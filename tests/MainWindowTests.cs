@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace WelroVel.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void SwitchUserBringsTheLoginWindowBack()
+        {
+            Ui.Reset();
+            using (LoginFormNew login = new LoginFormNew())
+            {
+                login.Show();
+                Ui.PumpUntil(() => login.isloaded);
+                MainFormNew main = Ui.Get<MainFormNew>(login, "mf");
+                login.Hide();
+                main.Show();
+                Ui.Get<Timer>(login, "TmShowWindows").Start();
+
+                Ui.Get<ToolStripMenuItem>(main, "TsmiSwitchUser").PerformClick();
+
+                Assert.False(main.Visible);
+                Assert.False(main.TaskIcon.Visible);
+                Ui.PumpUntil(() => login.Visible);
+            }
+        }
+    }
+}

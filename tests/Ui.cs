@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WelroVel.Tests
+{
+    /// <summary>Reaches the forms' private controls and pumps their messages, as a user's clicks would.</summary>
+    static class Ui
+    {
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void PumpUntil(Func<bool> done, int milliseconds = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done(), "timed out waiting");
+        }
+
+        public static void Reset()
+        {
+            Properties.Settings.Default.Reset();
+            LoginFormNew.isshowwindow = false;
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs (message boxes and the program's own) that open while it is alive, so that
+    /// they don't hang the tests; records each message box's text and each dialog's type.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Seen = new List<string>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public Dialogs(Func<Form, DialogResult> answer = null)
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
+                    f.DialogResult = answer != null ? answer(f) : DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
