@@ -60,6 +60,12 @@ namespace WelroVel.Tests
                     Assert.Null(run.GetValue(MyCommon.RunValueName));
                 Assert.Equal("false", Properties.Settings.Default.IsStart);
             }
+            Properties.Settings.Default.Reload();
+            using (LoginFormNew next = new LoginFormNew())
+            {
+                next.Show();
+                Ui.PumpUntil(() => next.isloaded);
+            }
         }
 
         [Fact]

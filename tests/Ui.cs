@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -31,7 +32,12 @@ namespace WelroVel.Tests
 
         public static void Reset()
         {
-            Properties.Settings.Default.Reset();
+            // A fresh start: Mono keeps the tests' user.config in <company>/WelroVel.Tests_*/ under the local data folder.
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string company in Directory.GetDirectories(data))
+                foreach (string settings in Directory.GetDirectories(company, "WelroVel.Tests_*"))
+                    Directory.Delete(settings, true);
+            Properties.Settings.Default.Reload();
             LoginFormNew.isshowwindow = false;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
         }
