@@ -19,7 +19,10 @@ namespace WelroVel
 
         private void ImgOk_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            // Mono's Application.Exit inside a modal loop ends only that loop: close the dialog first
+            // and exit from the program's own loop.
+            this.DialogResult = DialogResult.OK;
+            this.BeginInvoke(new MethodInvoker(Application.Exit));
         }
 
         private void ImgCancel_Click(object sender, EventArgs e)
