@@ -195,12 +195,12 @@ namespace WelroVel
                     WebClient myWebClient = new WebClient();
                     string myStringWebResource = Properties.Settings.Default.UpdateVersionImgURL + "/Login/" + VersionTypeName;
                     WebRequest myWebRequest = WebRequest.Create(myStringWebResource);
-                    myWebClient.DownloadFile(myStringWebResource, Application.StartupPath + "\\VersionType\\Login" + VersionTypeName);
+                    myWebClient.DownloadFile(myStringWebResource, Path.Combine(Application.StartupPath, "VersionType", "Login", VersionTypeName + ".png"));
 
                     WebClient myWebClient2 = new WebClient();
                     string myStringWebResource2 = Properties.Settings.Default.UpdateVersionImgURL + "/Main/" + VersionTypeName;
                     WebRequest myWebRequest2 = WebRequest.Create(myStringWebResource2);
-                    myWebClient2.DownloadFile(myStringWebResource2, Application.StartupPath + "\\VersionType\\Main" + VersionTypeName);
+                    myWebClient2.DownloadFile(myStringWebResource2, Path.Combine(Application.StartupPath, "VersionType", "Main", VersionTypeName + ".png"));
                 }
                 else
                 {
@@ -399,7 +399,7 @@ namespace WelroVel
                             bool sss = SetVersionType(retMsg[2]);
                             if (sss)
                             {
-                                MainFormNew.pictureVersionstr = retMsg[2];
+                                MainFormNew.pictureVersionstr = retMsg[2] + ".png";
                             }
                             else
                             {

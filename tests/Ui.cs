@@ -32,10 +32,10 @@ namespace WelroVel.Tests
 
         public static void Reset()
         {
-            // A fresh start: Mono keeps the tests' user.config in <company>/WelroVel.Tests_*/ under the local data folder.
+            // A fresh start: Mono keeps the user.config in <company>/<exe name>_*/ under the local data folder.
             string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
             foreach (string company in Directory.GetDirectories(data))
-                foreach (string settings in Directory.GetDirectories(company, "WelroVel.Tests_*"))
+                foreach (string settings in Directory.GetDirectories(company, Path.GetFileName(Application.ExecutablePath) + "_*"))
                     Directory.Delete(settings, true);
             Properties.Settings.Default.Reload();
             LoginFormNew.isshowwindow = false;
