@@ -43,11 +43,8 @@ namespace WelroVel.Tests
         [Fact]
         public void RunAtStartupBoxWritesAndRemovesTheRegistryValue()
         {
-            Ui.Reset();
-            using (LoginFormNew login = new LoginFormNew())
+            using (LoginFormNew login = Ui.LoadedLogin())
             {
-                login.Show();
-                Ui.PumpUntil(() => login.isloaded);
                 CheckBox start = Ui.Get<CheckBox>(login, "ChkStart");
 
                 start.Checked = true;
@@ -71,12 +68,9 @@ namespace WelroVel.Tests
         [Fact]
         public void CloseButtonAsksWhetherToQuit()
         {
-            Ui.Reset();
-            using (LoginFormNew login = new LoginFormNew())
+            using (LoginFormNew login = Ui.LoadedLogin())
             using (Dialogs dialogs = new Dialogs())
             {
-                login.Show();
-                Ui.PumpUntil(() => login.isloaded);
                 Ui.Get<ImageButton>(login, "ImgBtnClose").PerformClick();
                 Assert.Equal(new[] { "MessageFrom" }, dialogs.Seen);
                 Assert.True(login.Visible);

@@ -8,11 +8,8 @@ namespace WelroVel.Tests
         [Fact]
         public void SwitchUserBringsTheLoginWindowBack()
         {
-            Ui.Reset();
-            using (LoginFormNew login = new LoginFormNew())
+            using (LoginFormNew login = Ui.LoadedLogin())
             {
-                login.Show();
-                Ui.PumpUntil(() => login.isloaded);
                 MainFormNew main = Ui.Get<MainFormNew>(login, "mf");
                 login.Hide();
                 main.Show();

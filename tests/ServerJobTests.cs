@@ -10,12 +10,8 @@ namespace WelroVel.Tests
     {
         static LoginFormNew LoadedLogin()
         {
-            Ui.Reset();
             StubServer.Start();
-            LoginFormNew login = new LoginFormNew();
-            login.Show();
-            Ui.PumpUntil(() => login.isloaded);
-            return login;
+            return Ui.LoadedLogin();
         }
 
         static void LogIn(LoginFormNew login, string user, string password)

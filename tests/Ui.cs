@@ -30,6 +30,16 @@ namespace WelroVel.Tests
             Assert.True(done(), "timed out waiting");
         }
 
+        /// <summary>A fresh start, then the login window shown and loaded.</summary>
+        public static LoginFormNew LoadedLogin()
+        {
+            Reset();
+            LoginFormNew login = new LoginFormNew();
+            login.Show();
+            PumpUntil(() => login.isloaded);
+            return login;
+        }
+
         public static void Reset()
         {
             // A fresh start: Mono keeps the user.config in <company>/<exe name>_*/ under the local data folder.
