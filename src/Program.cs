@@ -15,6 +15,8 @@ namespace WelroVel
             Application.SetCompatibleTextRenderingDefault(false);
             SplashScreen.ShowSplashScreen();
             SplashScreen.SetStatus("正在加载...");
+            // libgdiplus's text drawing is not safe on two threads at once (Mono crashed at start): let the splash
+            // screen's thread show it before this one builds the login window.
             while (SplashScreen.SplashForm == null || !SplashScreen.SplashForm.Visible) System.Threading.Thread.Sleep(20);
             LoginFormNew login = new LoginFormNew();
             login.Shown += delegate { SplashScreen.CloseForm(); };

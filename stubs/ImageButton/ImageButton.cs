@@ -52,6 +52,7 @@ namespace System.Windows.Forms
         {
             base.OnPaint(pe);
             if (Text.Length == 0) return;
+            // ContentAlignment's values are powers of two, row by row (Top, Middle, Bottom) and left to right.
             using (StringFormat format = new StringFormat())
             using (Brush brush = new SolidBrush(ForeColor))
             {
