@@ -11,14 +11,15 @@ namespace WelroVel.Tests
     /// <summary>Starts the servers' stand-in (stubs/Server) once, as the program's proxy, and keeps what it prints.</summary>
     static class StubServer
     {
-        const string Proxy = "http://127.0.0.1:18181";
+        const int Port = 18181;
+        static readonly string Proxy = "http://127.0.0.1:" + Port;
         static Process server;
         static readonly List<string> output = new List<string>();
 
         public static void Start()
         {
             if (server != null) return;
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Application.StartupPath, "StubServer.exe") + "\" 18181")
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Application.StartupPath, "StubServer.exe") + "\" " + Port)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true

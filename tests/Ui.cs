@@ -54,7 +54,7 @@ namespace WelroVel.Tests
     }
 
     /// <summary>
-    /// Answers the modal dialogs (message boxes and the program's own) that open while it is alive, so that
+    /// Cancels the modal dialogs (message boxes and the program's own) that open while it is alive, so that
     /// they don't hang the tests; records each message box's text and each dialog's type.
     /// </summary>
     sealed class Dialogs : IDisposable
@@ -62,7 +62,7 @@ namespace WelroVel.Tests
         public readonly List<string> Seen = new List<string>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
-        public Dialogs(Func<Form, DialogResult> answer = null)
+        public Dialogs()
         {
             timer.Tick += delegate
             {
@@ -70,7 +70,7 @@ namespace WelroVel.Tests
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    f.DialogResult = answer != null ? answer(f) : DialogResult.Cancel;
+                    f.DialogResult = DialogResult.Cancel;
                 }
             };
             timer.Start();
