@@ -22,7 +22,7 @@ namespace WelroVel
             const int GCL_STYLE = (-26);
             SetClassLong(this.Handle, GCL_STYLE, GetClassLong(this.Handle, GCL_STYLE) | CS_DropSHADOW);
 
-            this.Region = BmpRgn(Properties.Resources.bg_01, Color.FromArgb(0, 150, 0));
+            using (Bitmap bg = Properties.Resources.bg_01) this.Region = BmpRgn(bg, Color.FromArgb(0, 150, 0));
         }
         /// <summary>
         /// 创建图片Region
@@ -54,7 +54,7 @@ namespace WelroVel
                     {
                         if (!InTransGUI)
                         {
-                            TempRectangle.Width = x - TempRectangle.X;
+                            TempRectangle.Width = x - TempRectangle.X + (PixelColor == TransparentColor ? 0 : 1);
                             resultRegion.Union(TempRectangle);
                         }
                     }
@@ -100,12 +100,23 @@ namespace WelroVel
                 lbVersionNo.Text = "V" + tempstrlist[0] + ".0";
                 MainFormNew.lbVersionNostr = this.lbVersionNo.Text;
                 string typestr = GetVersionType();
-                pictureVersion.Image = Image.FromFile(Path.Combine(Application.StartupPath, "VersionType", "Login", typestr));
+                string picturepath = Path.Combine(Application.StartupPath, "VersionType", "Login", typestr);
+                if (File.Exists(picturepath))
+                {
+                    pictureVersion.Image = Image.FromFile(picturepath);
+                }
                 MainFormNew.pictureVersionstr = typestr;
                 if (Properties.Settings.Default.Pwd != "")
                 {
                     TxtUserName.Text = Properties.Settings.Default.UserName;
-                    TxtPwd.Text = Properties.Settings.Default.Pwd;
+                    try
+                    {
+                        TxtPwd.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Properties.Settings.Default.Pwd), null, DataProtectionScope.CurrentUser));
+                    }
+                    catch (Exception)
+                    {
+                        TxtPwd.Text = Properties.Settings.Default.Pwd;   //早先以明文保存的密码
+                    }
                     ChkRememberPwd.Checked = true;
                 }
                 else
@@ -140,9 +151,10 @@ namespace WelroVel
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
             }
         }
 
@@ -288,9 +300,10 @@ namespace WelroVel
                     Process.Start("http://portal.example/regist/" + regsetupid);
                 }
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
             }
 
         }
@@ -383,7 +396,7 @@ namespace WelroVel
                         {
                             if (ChkRememberPwd.Checked)
                             {
-                                Properties.Settings.Default.Pwd = TxtPwd.Text;
+                                Properties.Settings.Default.Pwd = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(TxtPwd.Text), null, DataProtectionScope.CurrentUser));
                                 Properties.Settings.Default.UserName = TxtUserName.Text;
                             }
                             else
@@ -515,9 +528,10 @@ namespace WelroVel
                   Process.Start("http://portal.example/regist/" + regsetupid);
               }
           }
-          catch (Exception)
+          catch (Exception ee)
           {
               LogManager.LogFielPrefix = "Error";
+              LogManager.WriteLog(LogFile.Error, ee.Message);
           }
       }
   }

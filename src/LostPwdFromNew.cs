@@ -41,7 +41,7 @@ namespace WelroVel
         {
             InitializeComponent();
             SetClassLong(this.Handle, GCL_STYLE, GetClassLong(this.Handle, GCL_STYLE) | CS_DropSHADOW);//窗体设置为带阴影
-            this.Region = BmpRgn(Properties.Resources.bg_02, Color.FromArgb(0, 150, 0)); //设置不规则窗体的关键 
+            using (Bitmap bg = Properties.Resources.bg_02) this.Region = BmpRgn(bg, Color.FromArgb(0, 150, 0)); //设置不规则窗体的关键 
         }
         public void setUserName(string uName)
         {
@@ -84,7 +84,7 @@ namespace WelroVel
                         if (!PrevColor)
                         {
                             //填充小正方形的宽度
-                            TempRect.Width = Width_I - TempRect.X;
+                            TempRect.Width = Width_I - TempRect.X + (Picture.GetPixel(Width_I, Height_I) == TransparentColor ? 0 : 1);
                             //将此小正方形区域添加到矩形区域内
                             TempRegion.Union(TempRect);
                         }
@@ -137,7 +137,7 @@ namespace WelroVel
                 string url = "http://service.example/lostpassword.php";
                 string result;
                 StringBuilder sb = new StringBuilder();
-                sb.AppendFormat("SmsId={0}&MHash={1}&username={2}&PhoneNo={3}", tempid, TxtPhoneNo.Text, username, tempphoneno);
+                sb.AppendFormat("SmsId={0}&MHash={1}&username={2}&PhoneNo={3}", tempid, TxtPhoneNo.Text, Uri.EscapeDataString(username), tempphoneno);
 
                 result = AppUtil.PostContentToWeb(url, sb.ToString());
                 string[] Res = result.Split('|');
@@ -152,11 +152,12 @@ namespace WelroVel
                     MessageBox.Show(Res[1]);
                 }
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 MessageBox.Show("对不起，您的操作失败，请查看是否可以正常访问网络", "友情提示");
                 #region 错误日志操作
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
         }
@@ -204,17 +205,21 @@ namespace WelroVel
                     ImgOk.Visible = true;
                     TxtPhoneNo.Text = "";
                     LinkBtnGetId.Visible = true;
+                    LinkBtnGetId.Enabled = false;
+                    timer1.Stop();
+                    timer1.Start(); //从发送验证码时重新计时
                 }
                 else
                 {
                     MessageBox.Show("对不起，您的手机号码提交失败，请查看是否可以正常访问网络", "友情提示");
                 }
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 MessageBox.Show("对不起，您的手机号码提交失败，请查看是否可以正常访问网络", "友情提示");
                 #region 错误日志操作
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
         }
@@ -232,10 +237,11 @@ namespace WelroVel
                 LinkBtnGetId.Enabled = false;
                 timer1.Enabled = true; //打开计时器
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 #region 错误日志操作
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
         }
@@ -264,11 +270,12 @@ namespace WelroVel
                     MessageBox.Show("对不起，您的手机号码提交失败，请查看是否可以正常访问网络", "友情提示");
                 }
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 MessageBox.Show("对不起，您的手机号码提交失败，请查看是否可以正常访问网络", "友情提示");
                 #region 错误日志操作
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
         }

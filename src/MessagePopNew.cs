@@ -55,7 +55,7 @@ namespace WelroVel
             SetClassLong(Handle, GCL_STYLE, (GetClassLong(Handle, GCL_STYLE) | CS_DropSHADOW));
             // Pure green (0,150,0) pixels of the background image are cut away, so the window
             // outline follows the picture.
-            Region = BmpRgn((Bitmap)WelroVel.Properties.Resources.pop_bg01, Color.FromArgb(0, 150, 0));
+            using (Bitmap bg = (Bitmap)WelroVel.Properties.Resources.pop_bg01) Region = BmpRgn(bg, Color.FromArgb(0, 150, 0));
 
         }
 
@@ -114,7 +114,7 @@ namespace WelroVel
                     {
                         if (!none)
                         {
-                            rect.Width = x - rect.X;
+                            rect.Width = x - rect.X + (clr == TransparentColor ? 0 : 1);
                             region.Union(rect);
                         }
                     }
@@ -178,9 +178,10 @@ namespace WelroVel
                     System.Diagnostics.Process.Start(Linkstr);
                 }
             }
-            catch (Exception)
+            catch (Exception ee)
             {
                 LogManager.LogFielPrefix = "Error";
+                LogManager.WriteLog(LogFile.Error, ee.Message);
             }
         }
 

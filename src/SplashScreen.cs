@@ -242,9 +242,10 @@ namespace WelroVel
         }
         private void SplashScreen_Load(object sender, EventArgs e)
         {
-            iTimeout = 60000;
+            iTimeout = ms_oThread == null ? 0 : 60000;   //CloseForm已先调用则立即关闭
             this.Opacity = 1;                   //设置不透明度
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             this.timer1.Interval= TIMER_INTERVAL;
             this.timer1.Enabled = true;

@@ -38,6 +38,16 @@ namespace WelroVel.Tests
                 Assert.Equal("secret", Ui.Get<TextBox>(login, "TxtPwd").Text);
                 Assert.True(Ui.Get<CheckBox>(login, "ChkRememberPwd").Checked);
             }
+
+            // No version type marked: no picture, and the rest of Load still runs.
+            Properties.Settings.Default.VersionType = "VStrial.png,false";
+            using (LoginFormNew login = new LoginFormNew())
+            {
+                login.Show();
+                Ui.PumpUntil(() => login.isloaded);
+                Assert.Equal("secret", Ui.Get<TextBox>(login, "TxtPwd").Text);
+                Assert.NotNull(Ui.Get<MainFormNew>(login, "mf"));
+            }
         }
 
         [Fact]

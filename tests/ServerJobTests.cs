@@ -36,7 +36,7 @@ namespace WelroVel.Tests
                 Assert.True(main.Visible);
                 Assert.True(main.TaskIcon.Visible);
                 Assert.Equal("bob", Properties.Settings.Default.UserName);
-                Assert.Equal("bob123", Properties.Settings.Default.Pwd);
+                Assert.NotEqual("bob123", Properties.Settings.Default.Pwd);
                 Assert.Equal("用户名：bob", Ui.Get<Label>(main, "lbUserName").Text);
                 Assert.Equal("客服电话：400-555-0102", Ui.Get<Label>(main, "lbTel").Text);
                 Assert.All(pictures, picture => Assert.True(File.Exists(picture)));
@@ -46,6 +46,13 @@ namespace WelroVel.Tests
                 Assert.Single(Application.OpenForms.OfType<MessagePopNew>());
                 Assert.Equal("http://portal.example/message.php?unique=" + MainFormNew.unique, MessagePopNew.Urlstr);
                 Assert.Matches("^[0-9a-f]{32}$", MainFormNew.unique);
+            }
+            Properties.Settings.Default.Reload();
+            using (LoginFormNew next = new LoginFormNew())
+            {
+                next.Show();
+                Ui.PumpUntil(() => next.isloaded);
+                Assert.Equal("bob123", Ui.Get<TextBox>(next, "TxtPwd").Text);
             }
         }
 
@@ -83,14 +90,14 @@ namespace WelroVel.Tests
             using (LostPwdFromNew lost = new LostPwdFromNew())
             using (Dialogs dialogs = new Dialogs())
             {
-                lost.setUserName("alice");
+                lost.setUserName("ann+lee");
                 lost.Show();
                 TextBox phone = Ui.Get<TextBox>(lost, "TxtPhoneNo");
-                phone.Text = "13800000001";
+                phone.Text = "13800000003";
                 Ui.Get<ImageButton>(lost, "ImgbtnSubmit").PerformClick();
                 Assert.True(Ui.Get<ImageButton>(lost, "ImgOk").Visible);
                 Assert.False(Ui.Get<LinkLabel>(lost, "LinkBtnGetId").Enabled);
-                string code = StubServer.Lines().Last(line => line.StartsWith("SMS to 13800000001: verification code ")).Split(' ').Last();
+                string code = StubServer.Lines().Last(line => line.StartsWith("SMS to 13800000003: verification code ")).Split(' ').Last();
 
                 phone.Text = code == "999999" ? "999998" : "999999";
                 Ui.Get<ImageButton>(lost, "ImgOk").PerformClick();
