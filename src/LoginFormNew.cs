@@ -160,7 +160,7 @@ namespace WelroVel
 
         private string GetVersionType()
         {
-            string pictureVersionstr = Properties.Settings.Default.VersionType.ToString();
+            string pictureVersionstr = Properties.Settings.Default.VersionType;
             string[] pvstr = pictureVersionstr.Split('|');
             if (pvstr.Length > 0)
             {
@@ -181,7 +181,7 @@ namespace WelroVel
             try
             {
                 string newsetstr = "";
-                string pictureVersionstr = Properties.Settings.Default.VersionType.ToString();
+                string pictureVersionstr = Properties.Settings.Default.VersionType;
                 string[] pvstr = pictureVersionstr.Split('|');
                 bool have = false;
                 if (pvstr.Length > 0)
@@ -206,12 +206,10 @@ namespace WelroVel
                     newsetstr += VersionTypeName + ".png" + "," + "true";
                     WebClient myWebClient = new WebClient();
                     string myStringWebResource = Properties.Settings.Default.UpdateVersionImgURL + "/Login/" + VersionTypeName;
-                    WebRequest myWebRequest = WebRequest.Create(myStringWebResource);
                     myWebClient.DownloadFile(myStringWebResource, Path.Combine(Application.StartupPath, "VersionType", "Login", VersionTypeName + ".png"));
 
                     WebClient myWebClient2 = new WebClient();
                     string myStringWebResource2 = Properties.Settings.Default.UpdateVersionImgURL + "/Main/" + VersionTypeName;
-                    WebRequest myWebRequest2 = WebRequest.Create(myStringWebResource2);
                     myWebClient2.DownloadFile(myStringWebResource2, Path.Combine(Application.StartupPath, "VersionType", "Main", VersionTypeName + ".png"));
                 }
                 else
@@ -226,8 +224,8 @@ namespace WelroVel
             catch (WebException ee)
             {
                 LogManager.LogFielPrefix = "Error";
-                LogManager.WriteLog(LogFile.Error, ee.Message.ToString());
-                return false; ;
+                LogManager.WriteLog(LogFile.Error, ee.Message);
+                return false;
             }
         }
         #endregion
@@ -409,8 +407,7 @@ namespace WelroVel
                             MainFormNew.tel = retMsg[3];
                             Properties.Settings.Default.Save();
                             MainFormNew.MenuXmlName = retMsg[1];
-                            bool sss = SetVersionType(retMsg[2]);
-                            if (sss)
+                            if (SetVersionType(retMsg[2]))
                             {
                                 MainFormNew.pictureVersionstr = retMsg[2] + ".png";
                             }

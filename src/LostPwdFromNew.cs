@@ -113,9 +113,9 @@ namespace WelroVel
 
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            if (m.Msg == (int)0x0201/*WindowsMessage.WM_LBUTTONDOWN*/)
+            if (m.Msg == 0x0201/*WindowsMessage.WM_LBUTTONDOWN*/)
             {
-                m.Msg = (int)0x00A1/*WindowsMessage.WM_NCLBUTTONDOWN*/;
+                m.Msg = 0x00A1/*WindowsMessage.WM_NCLBUTTONDOWN*/;
                 m.LParam = IntPtr.Zero;
                 m.WParam = (IntPtr)2/*WindowsMessage.HTCAPTION*/;
             }

@@ -40,9 +40,9 @@ namespace WelroVel
         /// <summary>
         /// The popup starts just below the working area and near its right edge.
         /// </summary>
-        private int x = Convert.ToInt32(SystemInformation.WorkingArea.Width) - 258;
-        private int y = Convert.ToInt32(SystemInformation.WorkingArea.Height);
-        private int temp = Convert.ToInt32(SystemInformation.WorkingArea.Height);
+        private int x = SystemInformation.WorkingArea.Width - 258;
+        private int y = SystemInformation.WorkingArea.Height;
+        private int temp = SystemInformation.WorkingArea.Height;
 
 
         #endregion
@@ -55,7 +55,7 @@ namespace WelroVel
             SetClassLong(Handle, GCL_STYLE, (GetClassLong(Handle, GCL_STYLE) | CS_DropSHADOW));
             // Pure green (0,150,0) pixels of the background image are cut away, so the window
             // outline follows the picture.
-            using (Bitmap bg = (Bitmap)WelroVel.Properties.Resources.pop_bg01) Region = BmpRgn(bg, Color.FromArgb(0, 150, 0));
+            using (Bitmap bg = WelroVel.Properties.Resources.pop_bg01) Region = BmpRgn(bg, Color.FromArgb(0, 150, 0));
 
         }
 

@@ -84,8 +84,7 @@ namespace WelroVel
         private static void ShowForm()
         {
             //create the form
-            SplashScreen splashScree = new SplashScreen();
-            ms_frmSplash = splashScree;
+            ms_frmSplash = new SplashScreen();
             //display it
             Application.Run(ms_frmSplash);
         }
@@ -148,8 +147,7 @@ namespace WelroVel
                 ReadIncrements();
             }
 
-            double m_dblCurrMsPoint = ElapsedMilliSeconds();
-            m_alActualTimes.Add(m_dblCurrMsPoint);
+            m_alActualTimes.Add(ElapsedMilliSeconds());
             m_dblLastCompletionFraction = m_dblCompletionFraction;
             
             if (m_alPreviousCompletionFraction != null && m_iIndex < m_alPreviousCompletionFraction.Count)
@@ -189,7 +187,7 @@ namespace WelroVel
 					} 
 					else 
 					{
-						m_alPreviousCompletionFraction.Add((double)1.0);
+						m_alPreviousCompletionFraction.Add(1.0);
 					} 
 				}
 			} 

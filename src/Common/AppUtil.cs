@@ -145,8 +145,6 @@ namespace WelroVel.Common
             string strResult = "";
             try
             {
-                StringBuilder sb = new StringBuilder();
-
                 Stream sendStream;
                 StreamReader aspx;
                 HttpWebResponse webResponse = null;
@@ -155,9 +153,6 @@ namespace WelroVel.Common
                 webRequest.Method = "POST";
                 webRequest.ContentType = "application/x-www-form-urlencoded";
 
-                ASCIIEncoding encoding = new ASCIIEncoding();
-                UTF8Encoding u8 = new UTF8Encoding();
-
                 byte[] data = Encoding.Default.GetBytes(strParam);
 
                 webRequest.ContentLength = data.Length;
@@ -165,7 +160,7 @@ namespace WelroVel.Common
 
                 sendStream = webRequest.GetRequestStream();
 
-                sendStream.Write(data, 0, (int)data.Length);
+                sendStream.Write(data, 0, data.Length);
                 sendStream.Close();
 
                 webResponse = (HttpWebResponse)webRequest.GetResponse();
@@ -196,8 +191,6 @@ namespace WelroVel.Common
             string strResult = "";
             try
             {
-                StringBuilder sb = new StringBuilder();
-
                 Stream sendStream;
                 StreamReader aspx;
                 HttpWebResponse webResponse = null;
@@ -206,9 +199,6 @@ namespace WelroVel.Common
                 webRequest.Method = "POST";
                 webRequest.ContentType = "application/x-www-form-urlencoded";
 
-                ASCIIEncoding encoding = new ASCIIEncoding();
-                UTF8Encoding u8 = new UTF8Encoding();
-
                 byte[] data = Encoding.Default.GetBytes(strParam);
 
                 webRequest.ContentLength = data.Length;
@@ -216,7 +206,7 @@ namespace WelroVel.Common
 
                 sendStream = webRequest.GetRequestStream();
 
-                sendStream.Write(data, 0, (int)data.Length);
+                sendStream.Write(data, 0, data.Length);
                 sendStream.Close();
 
                 webResponse = (HttpWebResponse)webRequest.GetResponse();
@@ -291,7 +281,7 @@ namespace WelroVel.Common
             {
                 mac = "";
                 LogManager.LogFielPrefix = "Error";
-                LogManager.WriteLog(LogFile.Error,"Mac" + ex.Message.ToString());
+                LogManager.WriteLog(LogFile.Error,"Mac" + ex.Message);
                 return mac;
             }
         }
@@ -313,13 +303,13 @@ namespace WelroVel.Common
                     cpu = mo.Properties["ProcessorId"].Value.ToString();
                 }
 
-                return cpu.ToString();
+                return cpu;
             }
             catch (Exception ex)
             {
                 cpu = "";
                 LogManager.LogFielPrefix = "Error";
-                LogManager.WriteLog(LogFile.Error, "cpu:" + ex.Message.ToString());
+                LogManager.WriteLog(LogFile.Error, "cpu:" + ex.Message);
                 return cpu;
             }
         }
@@ -346,13 +336,13 @@ namespace WelroVel.Common
                         break;
                     }
                 }
-                return disk.ToString();
+                return disk;
             }
             catch (Exception ex)
             {
                 disk = "";
                 LogManager.LogFielPrefix = "Error";
-                LogManager.WriteLog(LogFile.Error, "Disk" + ex.Message.ToString());
+                LogManager.WriteLog(LogFile.Error, "Disk" + ex.Message);
                 return disk;
             }
         }
@@ -377,7 +367,7 @@ namespace WelroVel.Common
 
                     // "0"(0x0):Native 802.3; "1"(0x1):Native 802.5; "2"(0x2):FDDI; "14"(0xE):Wide Area Network (WAN);"15"(0xF):Local Talk; "16"(0x10):Ethernet (DIX);"17"(0x11):ARCNET
                     // "18"(0x12):ARCNET (878.2);"19"(0x13):ATM; "20"(0x14):Wireless; "21"(0x15):Infrared Wireless; "22"(0x16):Bpc; "23"(0x17):CoWan;"24"(0x18):1394
-                    int MediaSubType = Convert.ToInt32(rkBase.GetValue("MediaSubType", (object)0));
+                    int MediaSubType = Convert.ToInt32(rkBase.GetValue("MediaSubType", 0));
 
                     if (PnpInstanceID.Length > 3 &&
                             PnpInstanceID.Substring(0, 3) == "PCI")
