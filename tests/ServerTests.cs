@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WelroVel.Tests
 {
-    public class ServerJobTests
+    public class ServerTests
     {
         static LoginFormNew LoadedLogin()
         {
