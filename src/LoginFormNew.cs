@@ -153,7 +153,7 @@ namespace WelroVel
             }
             catch (Exception ee)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
             }
         }
@@ -223,7 +223,7 @@ namespace WelroVel
             }
             catch (WebException ee)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
                 return false;
             }
@@ -244,7 +244,7 @@ namespace WelroVel
             }
             catch (Exception)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
             }
 
         }
@@ -263,7 +263,7 @@ namespace WelroVel
             }
             catch (Exception)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
             }
         }
         #endregion
@@ -300,7 +300,7 @@ namespace WelroVel
             }
             catch (Exception ee)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
             }
 
@@ -329,7 +329,7 @@ namespace WelroVel
             }
             catch (Exception)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
             }
         }
 
@@ -357,7 +357,7 @@ namespace WelroVel
             }
             catch (Exception)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
             }
         }
 
@@ -382,9 +382,9 @@ namespace WelroVel
                     string url = "http://portal.example/login.php";
                     StringBuilder parameter = new StringBuilder();
                     parameter.AppendFormat("UserName={0}&Pwd={1}", Uri.EscapeDataString(TxtUserName.Text), Uri.EscapeDataString(TxtPwd.Text));
-                    string reslutstr = AppUtil.PostContentToWeb(url, parameter.ToString());
-                    string[] retMsg = reslutstr.Split('|');
-                    if (reslutstr.Length == 0)
+                    string resultstr = AppUtil.PostContentToWeb(url, parameter.ToString());
+                    string[] retMsg = resultstr.Split('|');
+                    if (resultstr.Length == 0)
                     {
                         MessageBox.Show("服务器正在升级维护中，请稍后再进行登录！", "友情提示"); return;
                     }
@@ -444,7 +444,7 @@ namespace WelroVel
             {
                 MessageBox.Show(this, ee.Message);
                 MessageBox.Show("与服务器建立连接失败，请检查本地网络是否正常！\r\n如果本地网络正常则应用程序的服务器可能处在维护中，\r\n有问题请与软件提供商及时联系。电话：" + WelroVel.Properties.Settings.Default.tel, "友情提示");
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 Application.Exit();
             }
 
@@ -527,7 +527,7 @@ namespace WelroVel
           }
           catch (Exception ee)
           {
-              LogManager.LogFielPrefix = "Error";
+              LogManager.LogFilePrefix = "Error";
               LogManager.WriteLog(LogFile.Error, ee.Message);
           }
       }

@@ -16,7 +16,7 @@ namespace WelroVel
         private System.Windows.Forms.Label LbTitle;
         private System.Windows.Forms.Label LbMessage;
         private System.Windows.Forms.TextBox TxtPhoneNo;
-        private string param1;
+        private string lastDigits;
         private System.Windows.Forms.ImageButton ImgOk;
         private System.Windows.Forms.ImageButton ImgboxClose;
         private System.Windows.Forms.ImageButton ImgbtnSubmit;
@@ -156,7 +156,7 @@ namespace WelroVel
             {
                 MessageBox.Show("对不起，您的操作失败，请查看是否可以正常访问网络", "友情提示");
                 #region 错误日志操作
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
@@ -172,12 +172,12 @@ namespace WelroVel
             Match m = Regex.Match(TxtPhoneNo.Text, pattern);
             if (!m.Success)
             {
-                TxtPhoneNo.Text = param1;
+                TxtPhoneNo.Text = lastDigits;
                 TxtPhoneNo.SelectionStart = TxtPhoneNo.Text.Length; //光标位置
             }
             else
             {
-                param1 = TxtPhoneNo.Text;
+                lastDigits = TxtPhoneNo.Text;
             }
         }
         private void ImgbtnSubmit_Click(object sender, System.EventArgs e)
@@ -218,7 +218,7 @@ namespace WelroVel
             {
                 MessageBox.Show("对不起，您的手机号码提交失败，请查看是否可以正常访问网络", "友情提示");
                 #region 错误日志操作
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
@@ -240,7 +240,7 @@ namespace WelroVel
             catch (Exception ee)
             {
                 #region 错误日志操作
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }
@@ -274,7 +274,7 @@ namespace WelroVel
             {
                 MessageBox.Show("对不起，您的手机号码提交失败，请查看是否可以正常访问网络", "友情提示");
                 #region 错误日志操作
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
                 #endregion
             }

@@ -42,7 +42,7 @@ namespace WelroVel
             }
             catch (Exception ee)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
             }
             MessagePopNew.Urlstr = "http://portal.example/message.php?unique=" + unique;

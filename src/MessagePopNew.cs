@@ -42,7 +42,7 @@ namespace WelroVel
         /// </summary>
         private int x = SystemInformation.WorkingArea.Width - 258;
         private int y = SystemInformation.WorkingArea.Height;
-        private int temp = SystemInformation.WorkingArea.Height;
+        private int currentY = SystemInformation.WorkingArea.Height;
 
 
         #endregion
@@ -68,7 +68,7 @@ namespace WelroVel
         {
             WebBrwMessage.Navigate(Urlstr);
             TmDisplay.Enabled = true;
-            Location = new Point(x, temp);
+            Location = new Point(x, currentY);
             if (Linkstr == "")
             {
                 ImgboxOpen.Visible = false;
@@ -153,11 +153,10 @@ namespace WelroVel
 
         private void TmDisplay_Tick(object sender, EventArgs e)
         {
-            Location = new Point(x, temp);
-            temp -= 10;
-            // Rises 10 pixels per 5 ms tick and stops once roughly the form's 182-pixel height is
-            // in view.
-            if (temp <= y - 182)
+            Location = new Point(x, currentY);
+            currentY -= 10;
+            // Rises 10 pixels per 5 ms tick and stops once about the form's height is in view.
+            if (currentY <= y - Height)
             {
                 TmDisplay.Enabled = false;
                 TmDisplay.Stop();
@@ -180,7 +179,7 @@ namespace WelroVel
             }
             catch (Exception ee)
             {
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, ee.Message);
             }
         }

@@ -280,7 +280,7 @@ namespace WelroVel.Common
             catch (Exception ex)
             {
                 mac = "";
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error,"Mac" + ex.Message);
                 return mac;
             }
@@ -308,7 +308,7 @@ namespace WelroVel.Common
             catch (Exception ex)
             {
                 cpu = "";
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, "cpu:" + ex.Message);
                 return cpu;
             }
@@ -341,7 +341,7 @@ namespace WelroVel.Common
             catch (Exception ex)
             {
                 disk = "";
-                LogManager.LogFielPrefix = "Error";
+                LogManager.LogFilePrefix = "Error";
                 LogManager.WriteLog(LogFile.Error, "Disk" + ex.Message);
                 return disk;
             }

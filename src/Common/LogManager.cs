@@ -17,7 +17,7 @@ namespace WelroVel.Common
     /// </summary>
     public class LogManager
     {
-        public static string LogFielPrefix = "";
+        public static string LogFilePrefix = "";
 
         /// <summary>
         /// 追加一行带时间的日志
@@ -26,7 +26,7 @@ namespace WelroVel.Common
         /// <param name="msg"></param>
         public static void WriteLog(LogFile logFile, string msg)
         {
-            string path = Path.Combine(Application.StartupPath, LogFielPrefix + "_" + logFile.ToString() + ".log");
+            string path = Path.Combine(Application.StartupPath, LogFilePrefix + "_" + logFile.ToString() + ".log");
             File.AppendAllText(path, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + msg + Environment.NewLine);
         }
     }
