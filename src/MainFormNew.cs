@@ -19,6 +19,9 @@ namespace WelroVel
         public MainFormNew()
         {
             InitializeComponent();
+            // Mono's NotifyIcon(IContainer) does not add itself: without this the form's Dispose leaves the icon to
+            // the finalizer, which hangs at exit waiting for a message to hide it
+            components.Add(TaskIcon);
             TaskIcon.Icon = Icon;
         }
 

@@ -22,5 +22,18 @@ namespace WelroVel.Tests
                 Ui.PumpUntil(() => login.Visible);
             }
         }
+
+        [Fact]
+        public void DisposingTheMainWindowDisposesItsTrayIcon()
+        {
+            // Left to the finalizer, a shown tray icon hangs the program at exit.
+            MainFormNew main = new MainFormNew();
+            bool iconDisposed = false;
+            main.TaskIcon.Disposed += delegate { iconDisposed = true; };
+
+            main.Dispose();
+
+            Assert.True(iconDisposed);
+        }
     }
 }
